@@ -9,6 +9,15 @@ namespace TestTelerikGridSortEdit
 
     public partial class MvcApplication : System.Web.HttpApplication
     {
+        public static void RegisterRoutes(RouteCollection routes)
+        {
+            routes.MapRoute(
+                "Default", // Route name
+                "{controller}/{action}/{id}", // URL with parameters
+                new { controller = "Home", action = "Index", id = UrlParameter.Optional } // Parameter defaults
+            );
+        }
+
         /// <summary>
         /// Areas are registered before the route table is filled.
         /// </summary>

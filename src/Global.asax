@@ -1,0 +1,1 @@
+<%@ Application Inherits="TestTelerikGridSortEdit.MvcApplication" Language="C#" %>
