@@ -55,6 +55,10 @@ namespace TestTelerikGridSortEdit.Tests
         {
             Assert.Equal(new[] { "ALAN PARK", "CARL DOYLE", "NORA WEBB" },
                 Listed(Request().Index(), "").Select(l => l.name));
+
+            // Going back to / keeps the session's changes.
+            Request().UpdateLobbyist(0, "ANN LEE", "CLERK", "1", 1);
+            Assert.Equal(4, Listed(Request().Index(), "").Count);
         }
 
         [Fact]

@@ -21,7 +21,8 @@ namespace TestTelerikGridSortEdit.Controllers
 
         public ActionResult Index()
         {
-            repository.SetupLobbyists(Session );
+            if (Session["lobbyists"] == null)
+                repository.SetupLobbyists(Session );
             return View(repository.GetLobbyists(Session));
         }
 
@@ -58,9 +59,9 @@ namespace TestTelerikGridSortEdit.Controllers
             }
             else
             {
-                // SelectLobbyist returns null for an unknown id, and the assignments below would
-                // then fail.
+                // SelectLobbyist returns null for an unknown id, which then changes nothing.
                 Models.l5lob lobbyist = repository.SelectLobbyist(Session, id);
+                if (lobbyist == null) return View("ShowLobbyists",repository.GetLobbyists(Session));
                 lobbyist.name=name;
                 lobbyist.title=title;
                 lobbyist.salary=decimal.Parse(salary);
